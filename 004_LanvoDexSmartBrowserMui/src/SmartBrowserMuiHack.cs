@@ -1,0 +1,7 @@
+namespace LanvoDex.SmartBrowser.Mui {
+    /// <summary>
+    /// Declares no members, so it carries neither state nor behaviour.
+    /// </summary>
+    public class SmartBrowserMuiHack {
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+
+namespace LanvoDex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
+{
+    public partial class CutMeasureSettingsView
+    {
+        public CutMeasureSettingsView()
+        {
+            // A plain section view; it takes its data from the parent's DataContext.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System.Text;
+using LanvoDex.Revit.FramingExtensions4D.Classes.Utils;
+
+namespace LanvoDex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Layout
+{
+    /// <summary>
+    /// Outer-sheathing tab for the additional opening offset. It uses the outer layout pictures,
+    /// Sheathing_LayoutTree_Tab2, and falls back to an empty caption.
+    /// </summary>
+    public class AdditionalOpeningOffsetOutterTabProvider : MouseMoveChangeImageTabBase
+    {
+        public AdditionalOpeningOffsetOutterTabProvider()
+        {
+            TAG = "AdditionalOpeningOffsetTab";
+            DisplayName = FramingLocalizationUtils.GetString("globalCaptionOuterSheating", "");
+            BaseImagePath = "pack://application:,,,/LanvoDex.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\Images\\Tabs\\SheathingLayout\\";
+            BaseImageName = "Sheathing_LayoutTree_Tab2";
+            SetDefaultImages();
+        }
+
+        /// <summary>
+        /// Takes the settings but leaves the pictures unchanged; only hovering swaps them.
+        /// </summary>
+        public void RefreshTabImages(SheathingConfigurationVM settings)
+        {
+            
+        }
+    }
+}
