@@ -1,0 +1,6 @@
+namespace LanvoDex.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedElement
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanvoDex.GeometryAnalyzer.Models
+{
+    public class FaceInfo
+    {
+    }
+}

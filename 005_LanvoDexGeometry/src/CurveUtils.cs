@@ -1,0 +1,12 @@
+using Autodesk.Revit.DB;
+
+namespace LanvoDex.Geometry
+{
+    public static class CurveUtils
+    {
+        public static XYZ GetEndPoint(Curve curve, int index)
+        {
+            return curve.GetEndPoint(index);
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanvoDex.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
+{
+    public class ElementOrLinkedElement
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace LanvoDex.WorkshopDrawings.TextNote
+{
+    public class TextNoteGeneralSettings
+    {
+    }
+}
