@@ -13,8 +13,8 @@ namespace LanvoDex.Licensing
     public class AppSettings
     {
         /// <summary>
-        /// Each repeated "add" element becomes one entry, in file order; the list stays null when
-        /// the section has none.
+        /// Each repeated "add" element becomes one entry, in file order; XmlSerializer leaves the
+        /// list empty when the section has none.
         /// </summary>
         [XmlElement("add")]
         public List<AddElement> Adds { get; set; }
