@@ -1,6 +1,4 @@
 using LanvoDex.Common;
-using LanvoDex.Common.Tools;
-using LanvoDex.Revit.FramingExtensions4D.Classes.Analytics;
 using LanvoDex.Revit.FramingExtensions4D.Classes.Mark;
 using LanvoDex.Revit.FramingExtensions4D.Classes.Utils;
 using Autodesk.Revit.DB;

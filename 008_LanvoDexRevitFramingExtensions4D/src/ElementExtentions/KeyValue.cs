@@ -1,0 +1,8 @@
+namespace LanvoDex.ElementExtentions.StorageClasses
+{
+    public class KeyValue
+    {
+        public string Key { get; set; }
+        public string Value { get; set; }
+    }
+}

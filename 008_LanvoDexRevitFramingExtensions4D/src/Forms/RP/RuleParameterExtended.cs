@@ -1,0 +1,6 @@
+namespace LanvoDex.Revit.FramingExtensions4D.Forms.RP
+{
+    public class RuleParameterExtended
+    {
+    }
+}
