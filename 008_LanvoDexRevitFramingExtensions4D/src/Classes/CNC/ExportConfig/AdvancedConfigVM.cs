@@ -1,0 +1,6 @@
+namespace LanvoDex.Revit.FramingExtensions4D.Classes.CNC.ExportConfig
+{
+    public class AdvancedConfigVM
+    {
+    }
+}

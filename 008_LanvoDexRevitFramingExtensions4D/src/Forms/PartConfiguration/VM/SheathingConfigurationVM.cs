@@ -1,0 +1,6 @@
+namespace LanvoDex.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
+{
+    public class SheathingConfigurationVM
+    {
+    }
+}
