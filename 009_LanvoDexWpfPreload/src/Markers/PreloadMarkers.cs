@@ -1,4 +1,5 @@
-// Each class here exists so that Preloader.Load can create it, loading its library early.
+// Each class here stands for a library of the suite that is not part of this solution; it sits in the
+// preloader's own assembly, so that Preloader.Load can create it as it would create that library's class.
 namespace LanvoDex.Wpf.Extensions
 {
     public class WpfStylesPreload
