@@ -54,6 +54,18 @@ namespace LanvoDex.Tests
         }
 
         [Fact]
+        public void FileNameInFolderMakesItsSubfolderAndIndexesThere()
+        {
+            var folder = Folder("Base");
+            Directory.CreateDirectory(folder);
+            var name = Path.Combine("Inner", "a.xml");
+
+            File.WriteAllText(ApplicationData.GetFileNameInFolder(name, folder, ApplicationData.FileExistsAction.AddIndex), "kept");
+            Assert.Equal(Path.Combine(folder, "Inner", "a1.xml"), ApplicationData.GetFileNameInFolder(name, folder, ApplicationData.FileExistsAction.AddIndex));
+            Assert.Equal(Path.Combine(folder, "Inner", "a1.xml"), ApplicationData.GetFullPath(folder, name, ApplicationData.FileExistsAction.AddIndex));
+        }
+
+        [Fact]
         public void ProductSubProductAndHackOverridesChooseTheFolder()
         {
             ConfigAppDomain.SetValue("ApplicationData_ProductE32", null);

@@ -288,9 +288,9 @@ namespace LanvoDex.Utilities.AppDomainUtils
             string sDocumentFolder = Folder;
 
             // Intermediate folders are built from the directory part of FileName under Folder, and
-            // only when Folder itself is missing. A FileName with no directory part gives null
-            // here, and Split then throws.
-            if (!System.IO.Directory.Exists(sDocumentFolder))
+            // only when that folder is missing. A FileName with no directory part gives an empty
+            // string here, so only Folder itself is made.
+            if (!System.IO.Directory.Exists(System.IO.Path.Combine(sDocumentFolder, System.IO.Path.GetDirectoryName(FileName))))
             {
                 string folder = System.IO.Path.GetDirectoryName(FileName);
                 string[] sDossiers = folder.Split('\\');
@@ -330,7 +330,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                             {
                                 string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
 
-                                sPath = System.IO.Path.Combine(sDocumentFolder, sNewFileName);
+                                sPath = System.IO.Path.Combine(sDocumentFolder, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
 
                                 iAdd++;
                             }
@@ -344,7 +344,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                             {
                                 string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
 
-                                sPath = System.IO.Path.Combine(sDocumentFolder, sNewFileName);
+                                sPath = System.IO.Path.Combine(sDocumentFolder, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
 
                                 iAdd++;
                             }
@@ -449,7 +449,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                             {
                                 string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
 
-                                sPath = System.IO.Path.Combine(folderFullPath, sNewFileName);
+                                sPath = System.IO.Path.Combine(folderFullPath, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
 
                                 iAdd++;
                             }
@@ -463,7 +463,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                             {
                                 string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
 
-                                sPath = System.IO.Path.Combine(folderFullPath, sNewFileName);
+                                sPath = System.IO.Path.Combine(folderFullPath, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
 
                                 iAdd++;
                             }
@@ -613,7 +613,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                             {
                                 string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
 
-                                sPath = System.IO.Path.Combine(folder, sNewFileName);
+                                sPath = System.IO.Path.Combine(folder, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
 
                                 iAdd++;
                             }
@@ -627,7 +627,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                             {
                                 string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
 
-                                sPath = System.IO.Path.Combine(folder, sNewFileName);
+                                sPath = System.IO.Path.Combine(folder, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
 
                                 iAdd++;
                             }
@@ -750,8 +750,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
         /// </summary>
         public static object DeserializeXml(Type oSerializationClass, string sFileName, bool catchExceptions)
         {
-            // The catchExceptions argument is never read; every exception is caught whatever its
-            // value.
+            // With catchExceptions false, an exception reaches the caller; else null is returned.
             try
             {
                 string sPath = GetFileName(sFileName, false);
@@ -769,6 +768,8 @@ namespace LanvoDex.Utilities.AppDomainUtils
             }
             catch (Exception)
             {
+                if (!catchExceptions)
+                    throw;
                 return null;
             }
 
@@ -814,13 +815,13 @@ namespace LanvoDex.Utilities.AppDomainUtils
         {
             try
             {
-                // The destination is deleted first. Every failure, including a missing source, is
-                // silently ignored and leaves the source in place.
+                // The destination is overwritten by the copy. Every failure, including a missing
+                // source, is silently ignored and leaves the source and the destination in place.
                 string fullSourcePath = GetFileName(pathOld, false);
-                string destinationPath = GetFileName(pathNew, true);
+                string destinationPath = GetFileName(pathNew, false);
 
 
-                System.IO.File.Copy(fullSourcePath, destinationPath);
+                System.IO.File.Copy(fullSourcePath, destinationPath, true);
 
                 System.IO.File.Delete(fullSourcePath);
             }

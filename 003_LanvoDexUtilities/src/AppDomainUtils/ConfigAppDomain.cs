@@ -230,9 +230,8 @@ namespace LanvoDex.Utilities.AppDomainUtils
             {
                 var url = GetHelpUrl();
 
-                // GetHelpUrl defaults to an empty string, not null, so this check never fails, and
-                // an empty URL is passed straight to OpenLink.
-                if (url != null)
+                // GetHelpUrl defaults to an empty string, so an unset URL opens nothing.
+                if (!string.IsNullOrEmpty(url))
                     HttpLinkLauncher.OpenLink(url);
             }
             catch (Exception)

@@ -61,7 +61,7 @@ namespace LanvoDex.Revit.FramingExtensions4D.Forms
                 wallFramingfields = value;
             }
         }
-        TreeNodeInfoVM windowFramingfields = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), "pack://application:,,,/LanvoDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "pack://application:,,,/LanvoDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png");
+        TreeNodeInfoVM windowFramingfields = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming"), "pack://application:,,,/LanvoDex.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\Tree\\Window_Framing.png", "WindowFraming", "WindowFraming");
         public TreeNodeInfoVM WindowFraming
         {
             get

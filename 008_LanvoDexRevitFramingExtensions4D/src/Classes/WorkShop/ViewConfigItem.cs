@@ -50,7 +50,8 @@ namespace LanvoDex.Revit.FramingExtensions4D.Classes.WorkShop {
             }
           }
           else {
-            view.SetViewName( viewNamePrefix + name );
+            // A failed rename leaves the old name, which the check below reports.
+            try { view.SetViewName( viewNamePrefix + name ); } catch { }
           }
           if( view.GetViewName() != ( viewNamePrefix + name ) ) {
             if( addErrorsToLog ) {
