@@ -243,8 +243,8 @@ namespace LanvoDex.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInUserLocal(string Folder, string FileName, FileExistsAction fileExistsAction)
         {
-            // Unlike GetFileName, this uses the local (non-roaming) AppData folder. Only Delete is
-            // honoured here; both index options return the existing path.
+            // Unlike GetFileName, this uses the local (non-roaming) AppData folder. An existing
+            // file is deleted or indexed as in GetFullPath.
             string sDocumentFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData);
 
             string folderFullPath = System.IO.Path.Combine(sDocumentFolder, Folder);
@@ -267,7 +267,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                 }
             }
 
-            string sPath = Path.Combine(folderFullPath, FileName);
+            string sPath = GetFullPath(folderFullPath, FileName, fileExistsAction);
 
             if (System.IO.File.Exists(sPath) &&
                  fileExistsAction == FileExistsAction.Delete)
@@ -649,12 +649,14 @@ namespace LanvoDex.Utilities.AppDomainUtils
         {
             string sDocumentFolder = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 
-            string sPath1 = System.IO.Path.Combine(Properties.Resources.ApplicationData_ProductE32,
-                                        Properties.Resources.ApplicationData_SubProductE32);
+            string sSousProductFolder = ConfigAppDomain.IsWoodFramingCltOrSmartDocumentation()
+                ? ConfigAppDomain.GetValue("ApplicationData_SubProductE32StaticFolder", Properties.Resources.ApplicationData_SubProductE32)
+                : ConfigAppDomain.GetValue("ApplicationData_SubProductE32", Properties.Resources.ApplicationData_SubProductE32);
+            string sPath1 = System.IO.Path.Combine(ConfigAppDomain.GetValue("ApplicationData_ProductE32", Properties.Resources.ApplicationData_ProductE32),
+                                        ConfigAppDomain.GetValue("ApplicationData_SubProductE32_HACK", sSousProductFolder));
             string sPath = System.IO.Path.Combine(sDocumentFolder, sPath1);
 
-            // Uses the resource names directly and ignores any override in the AppDomain, so it
-            // can test a different folder from the one GetFileName writes to.
+            // Tests the folder that GetFileName writes to, with the same overrides from the AppDomain.
             string sFileName = sPath + "\\test_Permissions.txt";
 
             if (System.IO.Directory.Exists(sPath))
