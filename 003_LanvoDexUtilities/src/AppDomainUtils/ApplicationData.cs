@@ -269,12 +269,6 @@ namespace LanvoDex.Utilities.AppDomainUtils
 
             string sPath = GetFullPath(folderFullPath, FileName, fileExistsAction);
 
-            if (System.IO.File.Exists(sPath) &&
-                 fileExistsAction == FileExistsAction.Delete)
-            {
-                InputOutputUtilities.DeleteFile(sPath);
-            }
-
             return sPath;
         }
 
