@@ -157,10 +157,9 @@ namespace LanvoDex.Utilities.AppDomainUtils
 
             if (!System.IO.Directory.Exists(folderFullPath))
             {
-                string folder = folderPath;
                 // The path is split only on backslashes; each level is then created in turn under
                 // the roaming AppData folder.
-                string[] sDossiers = folder.Split('\\');
+                string[] sDossiers = folderPath.Split('\\');
 
                 string sPath1 = sDocumentFolder;
 
@@ -251,8 +250,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
 
             if (!System.IO.Directory.Exists(folderFullPath))
             {
-                string folder = Folder;
-                string[] sDossiers = folder.Split('\\');
+                string[] sDossiers = Folder.Split('\\');
 
                 string sPath1 = sDocumentFolder;
 
@@ -267,9 +265,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                 }
             }
 
-            string sPath = GetFullPath(folderFullPath, FileName, fileExistsAction);
-
-            return sPath;
+            return GetFullPath(folderFullPath, FileName, fileExistsAction);
         }
 
 
@@ -279,12 +275,10 @@ namespace LanvoDex.Utilities.AppDomainUtils
         /// </summary>
         public static string GetFileNameInFolder(string FileName, string Folder, FileExistsAction fileExistsAction)
         {
-            string sDocumentFolder = Folder;
-
             // Intermediate folders are built from the directory part of FileName under Folder, and
             // only when that folder is missing. A FileName with no directory part gives an empty
             // string here, so only Folder itself is made.
-            if (!System.IO.Directory.Exists(System.IO.Path.Combine(sDocumentFolder, System.IO.Path.GetDirectoryName(FileName))))
+            if (!System.IO.Directory.Exists(System.IO.Path.Combine(Folder, System.IO.Path.GetDirectoryName(FileName))))
             {
                 string folder = System.IO.Path.GetDirectoryName(FileName);
                 string[] sDossiers = folder.Split('\\');
@@ -302,7 +296,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                 }
             }
 
-            string sPath = sDocumentFolder + "\\" + FileName;
+            string sPath = Folder + "\\" + FileName;
 
 
             if (System.IO.File.Exists(sPath))
@@ -324,7 +318,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                             {
                                 string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
 
-                                sPath = System.IO.Path.Combine(sDocumentFolder, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
+                                sPath = System.IO.Path.Combine(Folder, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
 
                                 iAdd++;
                             }
@@ -338,7 +332,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                             {
                                 string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
 
-                                sPath = System.IO.Path.Combine(sDocumentFolder, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
+                                sPath = System.IO.Path.Combine(Folder, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
 
                                 iAdd++;
                             }
@@ -369,8 +363,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
 
             if (!System.IO.Directory.Exists(sDocumentFolder))
             {
-                string folder2 = FolderName;
-                string[] sDossiers = folder2.Split('\\');
+                string[] sDossiers = FolderName.Split('\\');
 
                 string sPath1 = Folder;
 
@@ -405,8 +398,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
             string folderFullPath = System.IO.Path.Combine(sDocumentFolder, sProductFolder);
             if (!System.IO.Directory.Exists(folderFullPath))
             {
-                string folder = sProductFolder;
-                string[] sDossiers = folder.Split('\\');
+                string[] sDossiers = sProductFolder.Split('\\');
 
                 string sPath1 = sDocumentFolder;
 
@@ -502,8 +494,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
 
             if (!System.IO.Directory.Exists(folderFullPath))
             {
-                string folder = tempPath;
-                string[] sDossiers = folder.Split('\\');
+                string[] sDossiers = tempPath.Split('\\');
 
                 string sPath1 = sDocumentFolder;
 
