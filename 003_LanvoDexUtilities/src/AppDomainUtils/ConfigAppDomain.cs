@@ -17,7 +17,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPathToMetricOrImperial()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE32.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE32.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -33,7 +33,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
         }
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE32.LibraryPath", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE32.LibraryPath", "");
         }
 
         public static void SetComponentLibaryPathDomain(string path)
@@ -52,7 +52,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("LanvoDex.Domain.LibraryPath", "").ToString();
+                return GetValue("LanvoDex.Domain.LibraryPath", "");
             }
             catch
             {
@@ -66,7 +66,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -186,7 +186,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE32.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE32.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -196,12 +196,12 @@ namespace LanvoDex.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE32.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE32.ActiveFunction", "");
         }
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE32.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE32.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -211,7 +211,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE32.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE32.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -221,7 +221,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsE32.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsE32.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()

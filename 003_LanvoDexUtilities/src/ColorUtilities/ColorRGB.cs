@@ -35,7 +35,7 @@ namespace LanvoDex.Utilities.ColorUtilities
 
         public static implicit operator Color(ColorRGB rgb)
         {
-            return Color.FromArgb((int)rgb.A, (int)rgb.R, (int)rgb.G, (int)rgb.B);
+            return Color.FromArgb(rgb.A, rgb.R, rgb.G, rgb.B);
         }
         public static explicit operator ColorRGB(Color c)
         {
@@ -73,7 +73,7 @@ namespace LanvoDex.Utilities.ColorUtilities
                 // within the sextant. Example: H=0.25 gives 1.5, so sextant 1 and fraction 0.5.
                 H *= 6.0;
                 int sextant = (int)H;
-                double fraction = H - (double)sextant;
+                double fraction = H - sextant;
                 double delta = max * saturation * fraction;
                 double rising = min + delta;
                 double falling = max - delta;
