@@ -1,5 +1,3 @@
-using System.Xml.Schema;
-
 namespace LanvoDex.Utilities.XMLUtils {
     /// <summary>
     /// Success is listed first, so default and unassigned values read as Success, not Failed.
