@@ -85,9 +85,9 @@ namespace LanvoDex.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.Views
 
 		public override void OnApplyTemplate()
 		{
-			var closeButton = GetTemplateChild("btnCollapse");
-			if (closeButton != null)
-				((Button) closeButton).Click += btnCollapseClick;
+			var collapseButton = GetTemplateChild("btnCollapse");
+			if (collapseButton != null)
+				((Button) collapseButton).Click += btnCollapseClick;
 
 			base.OnApplyTemplate();
 		}
