@@ -10,7 +10,7 @@ public class VisibilityVM : INotifyPropertyChanged
     /// </summary>
     private bool _front=true;
     private bool _side=true;
-    private bool _isMainGeomentryFrontEnabled = true;
+    private bool _isMainGeomentryFrontReadOnly = true;
 
     public VisibilityVM()
     {
@@ -81,11 +81,11 @@ public class VisibilityVM : INotifyPropertyChanged
     {
         get
         {
-            return _isMainGeomentryFrontEnabled;
+            return _isMainGeomentryFrontReadOnly;
         }
         set
         {
-            _isMainGeomentryFrontEnabled = value;
+            _isMainGeomentryFrontReadOnly = value;
             OnPropertyChanged("IsMainGeomentryFrontReadOnly");
         }
     }
