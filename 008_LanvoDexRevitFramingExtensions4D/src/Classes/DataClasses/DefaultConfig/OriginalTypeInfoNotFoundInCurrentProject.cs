@@ -42,12 +42,7 @@ namespace LanvoDex.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig
         /// Parameters run family name first, then type name, unlike the property order; swapping
         /// them silently breaks IsEqaulTo.
         /// </summary>
-        public OriginalTypeInfoNotFoundInCurrentProject             (        
-                                                                    string typeFamilyName,     
-                                                                    string typeName,       
-                                                                    string typeUid,       
-                                                                    double width,       
-                                                                    double depth)
+        public OriginalTypeInfoNotFoundInCurrentProject(string typeFamilyName, string typeName, string typeUid, double width, double depth)
         {
             TypeFamilyName = typeFamilyName;
             TypeName = typeName;
