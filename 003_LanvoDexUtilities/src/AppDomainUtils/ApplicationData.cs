@@ -296,54 +296,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                 }
             }
 
-            string sPath = Folder + "\\" + FileName;
-
-
-            if (System.IO.File.Exists(sPath))
-            {
-                switch (fileExistsAction)
-                {
-                    case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(sPath);
-                        break;
-                    case FileExistsAction.DeleteOrAddIndex:
-                        try
-                        {
-                            File.Delete(sPath);
-                        }
-                        catch (Exception)
-                        {
-                            int iAdd = 1;
-                            do
-                            {
-                                string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
-
-                                sPath = System.IO.Path.Combine(Folder, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
-
-                                iAdd++;
-                            }
-                            while (System.IO.File.Exists(sPath));
-                        }
-                        break;
-                    case FileExistsAction.AddIndex:
-                        {
-                            int iAdd = 1;
-                            do
-                            {
-                                string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
-
-                                sPath = System.IO.Path.Combine(Folder, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
-
-                                iAdd++;
-                            }
-                            while (System.IO.File.Exists(sPath));
-                        }
-                        break;
-                }
-            }
-
-
-            return sPath;
+            return GetFullPath(Folder, FileName, fileExistsAction);
         }
 
         public static string GetToolNameFolderName()
@@ -413,54 +366,7 @@ namespace LanvoDex.Utilities.AppDomainUtils
                 }
             }
 
-            string sPath = folderFullPath + "\\" + FileName;
-
-
-            if (System.IO.File.Exists(sPath))
-            {
-                switch (fileExistsAction)
-                {
-                    case FileExistsAction.Delete:
-                        InputOutputUtilities.DeleteFile(sPath);
-                        break;
-                    case FileExistsAction.DeleteOrAddIndex:
-                        try
-                        {
-                            File.Delete(sPath);
-                        }
-                        catch (Exception)
-                        {
-                            int iAdd = 1;
-                            do
-                            {
-                                string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
-
-                                sPath = System.IO.Path.Combine(folderFullPath, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
-
-                                iAdd++;
-                            }
-                            while (System.IO.File.Exists(sPath));
-                        }
-                        break;
-                    case FileExistsAction.AddIndex:
-                        {
-                            int iAdd = 1;
-                            do
-                            {
-                                string sNewFileName = System.IO.Path.GetFileNameWithoutExtension(FileName) + iAdd.ToString() + System.IO.Path.GetExtension(FileName);
-
-                                sPath = System.IO.Path.Combine(folderFullPath, System.IO.Path.GetDirectoryName(FileName), sNewFileName);
-
-                                iAdd++;
-                            }
-                            while (System.IO.File.Exists(sPath));
-                        }
-                        break;
-                }
-            }
-
-
-            return sPath;
+            return GetFullPath(folderFullPath, FileName, fileExistsAction);
         }
 
 
